@@ -1,4 +1,3 @@
-using RaUI.DevExpress.XtraEditors.Controls;
 using ryCommon;
 using DyAPI.API;
 using System;
