@@ -72,7 +72,7 @@ namespace Server.Tests
             EventHandler? idle = null;
             idle = (sender, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible);
+                var dialog = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Modal && x.Visible);
                 if (dialog == null) return;
                 Application.Idle -= idle;
                 act(dialog);
@@ -80,10 +80,11 @@ namespace Server.Tests
             Application.Idle += idle;
         }
 
+        private static CheckedListBox Users(FrmAddBetaUser dialog) => dialog.DtUserList.Controls.OfType<CheckedListBox>().Single();
+
         private static void Tick(FrmAddBetaUser dialog, params int[] rows)
         {
-            var users = dialog.DtUserList.Controls.OfType<CheckedListBox>().Single();
-            for (var i = 0; i < users.Items.Count; i++) users.SetItemChecked(i, rows.Contains(i));
+            for (var i = 0; i < Users(dialog).Items.Count; i++) Users(dialog).SetItemChecked(i, rows.Contains(i));
         }
 
         [Fact]
@@ -106,14 +107,18 @@ namespace Server.Tests
             Assert.Equal("爱丽丝,Bob", Groups.Single().NickNameList);
 
             List.Items[0].Selected = true;
+            // What the edit dialog opened with; asserted after it closes, as a failure inside its
+            // message loop would not end the test.
+            var opened = ("", "", "", "");
             OnNextDialog<FrmAddBetaUser>(dialog =>
             {
-                Assert.Equal(("修改更新用户组", "G", "爱丽丝,Bob"), (dialog.Text, dialog.TxtDesc.Text, dialog.DtUserList.Text));
+                opened = (dialog.Text, dialog.TxtDesc.Text, dialog.DtUserList.Text, string.Join(",", Users(dialog).CheckedIndices.Cast<int>()));
                 dialog.TxtDesc.Text = "H";
                 Tick(dialog, bob);
                 dialog.AcceptButton.PerformClick();
             });
             menu[1].PerformClick();
+            Assert.Equal(("修改更新用户组", "G", "爱丽丝,Bob", alice + "," + bob), opened);
             Assert.Equal("{\"Desc\":\"H\",\"UserList\":\"t_bob\"}", SavedList[0].ToString(Newtonsoft.Json.Formatting.None));
             Assert.Equal("Bob", List.Items[0].SubItems[1].Text);
 
