@@ -93,8 +93,9 @@ namespace Server.Tests
             File.WriteAllText(setFile, "{\"list\":[]}");
             form.Show();
             var menu = List.ContextMenuStrip.Items;
-            var alice = UserAPI.GetAllUsers().FindIndex(x => x.Key == "t_alice");
-            var bob = UserAPI.GetAllUsers().FindIndex(x => x.Key == "t_bob");
+            var users = UserAPI.GetAllUsers();
+            var alice = users.FindIndex(x => x.Key == "t_alice");
+            var bob = users.FindIndex(x => x.Key == "t_bob");
 
             OnNextDialog<FrmAddBetaUser>(dialog =>
             {
