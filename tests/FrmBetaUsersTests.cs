@@ -54,20 +54,29 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void Settings_FromAMissingOrBrokenFileLeaveTheListEmpty()
+        public void Settings_FromAMissingFileLeaveTheListEmpty_AndABrokenOneIsNotOverwritten()
         {
             File.WriteAllText(setFile, "{\"list\":[{\"Desc\":\"G\",\"UserList\":\"\"}]}");
             form.GetSetting();
-            File.WriteAllText(setFile, "not json");
-            form.GetSetting();
-            Assert.Empty(Groups);
             File.Delete(setFile);
             form.GetSetting();
             Assert.Empty(Groups);
+
+            // One entry is not an object: the load fails and says so, and an add must not then
+            // save the empty list over the stored groups.
+            const string broken = "{\"list\":[{\"Desc\":\"G\",\"UserList\":\"t_alice\"},1]}";
+            File.WriteAllText(setFile, broken);
+            var message = OnNextDialog<Form>(dialog => dialog.DialogResult = DialogResult.OK);
+            form.Show();
+            var add = OnNextDialog<FrmAddBetaUser>(dialog => dialog.AcceptButton.PerformClick());
+            List.ContextMenuStrip.Items[0].PerformClick();
+            Application.Idle -= message;
+            Application.Idle -= add;
+            Assert.Equal(broken, File.ReadAllText(setFile));
         }
 
         /// <summary>Runs act on the next dialog that the window opens, once it is shown.</summary>
-        private static void OnNextDialog<T>(Action<T> act) where T : Form
+        private static EventHandler OnNextDialog<T>(Action<T> act) where T : Form
         {
             EventHandler? idle = null;
             idle = (sender, e) =>
@@ -78,6 +87,7 @@ namespace Server.Tests
                 act(dialog);
             };
             Application.Idle += idle;
+            return idle;
         }
 
         private static CheckedListBox Users(FrmAddBetaUser dialog) => dialog.DtUserList.Controls.OfType<CheckedListBox>().Single();

@@ -34,8 +34,9 @@ namespace Server.User
         }
         public void GetSetting()
         {
-            // Cleared first so reloading never duplicates rows; if the file is missing or is not
-            // valid JSON, the list stays empty.
+            // Cleared first so reloading never duplicates rows; if the file is missing, the list
+            // stays empty. If it can't be read, the error is shown and the menu is disabled, so no
+            // save overwrites the stored groups.
             objectListView1.ClearObjects();
             try
             {
@@ -56,7 +57,11 @@ namespace Server.User
                 // none of them.
                 objectListView1.AddObjects(retSetting);
             }
-            catch {
+            catch (System.IO.FileNotFoundException) {
+            }
+            catch (Exception ex) {
+                contextMenuStrip1.Enabled = false;
+                MessageBox.Show("读取用户组失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
           
         }
@@ -81,8 +86,9 @@ namespace Server.User
                 // The whole file is overwritten with the current list.
                 RyFiles.WriteAllText(Application.StartupPath + @"\UserDb\UserSet.dat", json.ToString());
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("保存用户组失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
