@@ -66,16 +66,18 @@ namespace Server.Tests
             // save the empty list over the stored groups.
             const string broken = "{\"list\":[{\"Desc\":\"G\",\"UserList\":\"t_alice\"},1]}";
             File.WriteAllText(setFile, broken);
-            var message = OnNextDialog<Form>(dialog => dialog.DialogResult = DialogResult.OK);
+            var shown = "";
+            var message = OnNextDialog<Form>(dialog => { shown = dialog.Text; dialog.DialogResult = DialogResult.OK; });
             form.Show();
             var add = OnNextDialog<FrmAddBetaUser>(dialog => dialog.AcceptButton.PerformClick());
             List.ContextMenuStrip.Items[0].PerformClick();
             Application.Idle -= message;
             Application.Idle -= add;
+            Assert.Equal("错误", shown);
             Assert.Equal(broken, File.ReadAllText(setFile));
         }
 
-        /// <summary>Runs act on the next dialog that the window opens, once it is shown.</summary>
+        /// <summary>Runs act on the next dialog that the window opens, once it is shown; returns the handler, to unhook it.</summary>
         private static EventHandler OnNextDialog<T>(Action<T> act) where T : Form
         {
             EventHandler? idle = null;
