@@ -42,8 +42,8 @@ namespace Server.User
             {
                 var strSetting = RyFiles.ReadAllText(Application.StartupPath + @"\UserDb\UserSet.dat");
                 var retSetting = new List<UserGroup>();
-                var smatch = JObject.Parse(strSetting);
-                var list = smatch.GetJsonValue("list", new JArray());
+                var json = JObject.Parse(strSetting);
+                var list = json.GetJsonValue("list", new JArray());
                 for (var i = 0; i < list.Count; i++)
                 {
                     var item = list[i];
@@ -76,10 +76,10 @@ namespace Server.User
                 var list = new JArray();
                 for (var i = 0; i < Olist.Count; i++)
                 {
-                    UserGroup lastItem = (UserGroup)Olist[i];
+                    UserGroup item = (UserGroup)Olist[i];
                     // Only Desc and UserList are written; NickNameList is derived and is rebuilt
                     // on load.
-                    var retItem = new JObject { { "Desc", lastItem.Desc }, { "UserList", lastItem.UserList } };
+                    var retItem = new JObject { { "Desc", item.Desc }, { "UserList", item.UserList } };
                     list.Add(retItem);
                 }
                 json.Add("list",list);
@@ -167,12 +167,12 @@ namespace Server.User
         public string Desc { get; set; } = "";
 
         /// <summary>
-        /// 用户列表"
+        /// 用户列表
         /// </summary>
         public string UserList { get; set; } = "";
 
         /// <summary>
-        /// 用户列表"
+        /// 昵称列表
         /// </summary>
         public string NickNameList { get; set; } = "";
 
